@@ -18,6 +18,7 @@ public class Host
         ["RCCDemo Scene (With UI)"] = typeof(Carpisma),
         ["OldCar(Touch)"] = typeof(GeriSayım),
     };
+    const float DefaultFrame = 0.02f;
     const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
     public string Scene;
@@ -45,12 +46,18 @@ public class Host
         texts.Clear();
         foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
         {
-            Component text = field.FieldType == typeof(Text) ? texts[field.Name] = new Text() : null;
-            GameObject obj = text != null ? text.gameObject : new GameObject();
-            if (Regex.IsMatch(field.Name, "^[A-D][1-9]$"))
-                obj.tag = field.Name;
-            obj.SetActive(text != null ? field.Name != "Load" : field.Name[0] == 'A' && obj.tag != null);
-            field.SetValue(Script, (object)text ?? obj);
+            if (field.FieldType == typeof(Text))
+            {
+                Text text = texts[field.Name] = new Text();
+                text.gameObject.SetActive(field.Name != "Load");
+                field.SetValue(Script, text);
+                objects[field.Name] = text.gameObject;
+                continue;
+            }
+            bool zone = Regex.IsMatch(field.Name, "^[A-D][1-9]$");
+            GameObject obj = new GameObject { tag = zone ? field.Name : null };
+            obj.SetActive(zone && field.Name[0] == 'A');
+            field.SetValue(Script, obj);
             objects[field.Name] = obj;
         }
         if (type == typeof(Carpisma))
@@ -70,14 +77,15 @@ public class Host
         switch (words[0])
         {
             case "frame":
-                if (!float.TryParse(arg == "" ? "0.02" : arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+                float seconds = DefaultFrame;
+                if (arg != "" && !float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
                     goto default;
                 Frame(seconds, KeyCode.None);
                 break;
             case "key":
                 if (!Enum.TryParse(arg, out KeyCode key))
                     goto default;
-                Frame(0.02f, key);
+                Frame(DefaultFrame, key);
                 break;
             case "trigger":
                 GameObject zone = objects.Values.FirstOrDefault(o => o.tag == arg);

@@ -33,11 +33,13 @@ public class JobTests
         Assert.Contains("DisplayScore=\"400\"", host.Run("frame"));
     }
 
-    [Fact]
-    public void EscapeLeavesTheDrive()
+    [Theory]
+    [InlineData("key Escape")]
+    [InlineData("click Restart")]
+    public void EscapeAndRestartGoToTheMenuWithTheScoreUnchanged(string command)
     {
         Host host = Start(Drive, 300);
-        Assert.StartsWith("scene \"2\"", host.Run("key Escape"));
+        Assert.StartsWith("scene \"2\"", host.Run(command));
         Assert.Equal(300, PlayerPrefs.GetInt("puan"));
     }
 
@@ -80,14 +82,6 @@ public class JobTests
         Host host = Start(Drive, 500);
         Assert.StartsWith("scene \"2\"", host.Run("click D3buton"));
         Assert.Equal(1950, PlayerPrefs.GetInt("puan"));
-    }
-
-    [Fact]
-    public void RestartGoesToTheMenuWithTheScoreUnchanged()
-    {
-        Host host = Start(Drive, 500);
-        Assert.StartsWith("scene \"2\"", host.Run("click Restart"));
-        Assert.Equal(500, PlayerPrefs.GetInt("puan"));
     }
 
     [Fact]
